@@ -1,0 +1,65 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Casuality : MonoBehaviour
+{
+    public float passedtime;
+    public int NOD;
+    [NonSerialized]
+    public static bool allblack;
+    public float tempo;
+    public float random;
+    public bool flag;
+
+    public virtual void Start()
+    {
+        flag = true;
+        NOD = 3;
+        tempo = Time.time;
+        allblack = false;
+    }
+
+    public virtual void Update()
+    {
+        // Ceil makes passedtime a whole number, so each check below holds for every frame of a
+        // full second, such as elapsed times in (7, 8].
+        passedtime = Mathf.Ceil(Time.time - tempo);
+        if (passedtime % 8 == 0)
+        {
+            // One value is drawn per window. With NOD at 3, Range(1, NOD) yields 1 or 2: 1 flips
+            // landscape orientation, 2 sets allblack.
+            if (flag)
+            {
+                random = Mathf.Round((float) UnityEngine.Random.Range(1, NOD));
+                flag = false;
+            }
+            float num = random;
+            if (num == 1)
+            {
+                if (Screen.orientation == ScreenOrientation.LandscapeLeft)
+                {
+                    Screen.orientation = ScreenOrientation.LandscapeRight;
+                }
+                else
+                {
+                    Screen.orientation = ScreenOrientation.LandscapeLeft;
+                }
+            }
+            else if (num == 2)
+            {
+                allblack = true;
+            }
+        }
+        // flag rearms at multiples of 10, so after the draw at 8 the next draw comes at 16.
+        if (passedtime % 10 == 0)
+        {
+            flag = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+
+}

@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Pulses the static Change flag true for a single frame once the whole seconds elapsed reach
+/// tempoCambio, then restarts the count.
+/// </summary>
+[Serializable]
+public class ColoreSferaCountDown : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool Change;
+    public float tempoAttuale;
+    public float tempoPassato;
+    public float tempoCambio;
+
+    public virtual void Start()
+    {
+        tempoAttuale = Time.time;
+        Change = false;
+    }
+
+    public virtual void Update()
+    {
+        tempoPassato = Mathf.Floor(Time.time - tempoAttuale);
+        int num = DifficultyChange.difficolta;
+        // Only levels 0, 2 and 4 set an interval. Odd levels keep the last one, so level 1 keeps 3
+        // s.
+        switch (num)
+        {
+            case 0:
+                tempoCambio = 3f;
+                break;
+            case 2:
+                tempoCambio = 2f;
+                break;
+            case 4:
+                tempoCambio = 1f;
+                break;
+        }
+        if ((double) tempoCambio == (double) tempoPassato)
+        {
+            tempoAttuale = Time.time;
+            Change = true;
+            return;
+        }
+        Change = false;
+    }
+
+    public virtual void Main()
+    {
+    }
+
+}

@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Gui_multi : MonoBehaviour
+{
+    /// <summary>
+    /// flag is boxed, and object.Equals compares the boxed int with 0. The two mode buttons show
+    /// only while it is 0.
+    /// </summary>
+    public object flag;
+    public Rect windowsRect;
+    public virtual void Start()
+    {
+        flag = 0;
+        windowsRect = new Rect(0f, (float) (Screen.height / 5), (float) Screen.width, (float) Screen.height / 1.5f);
+    }
+
+    public virtual void OnGUI()
+    {
+        windowsRect = GUI.Window(0, windowsRect, new GUI.WindowFunction(windowFunc), String.Empty, GUIStyle.none);
+    }
+
+    public virtual void windowFunc(int id)
+    {
+        if (object.Equals(flag, 0))
+        {
+            // Integer division truncates before scaling. With a width of 1366, 1366 / 100 * 20
+            // gives 260, not 273.2.
+            if (GUI.Button(new Rect((float) (Screen.width / 100 * 20), (float) (Screen.height / 100 * 30), 150f, 50f), "MultiPlayer Live"))
+            {
+                flag = 1;
+                Application.LoadLevel(6);
+            }
+            if (GUI.Button(new Rect((float) (Screen.width / 2 + Screen.width / 100 * 10), (float) (Screen.height / 100 * 30), 150f, 50f), "MultiPlayer Challange \n Coming Soon"))
+            {
+                flag = 2;
+                Application.LoadLevel(5);
+            }
+        }
+        // Drawn whatever the value of flag.
+        if (GUI.Button(new Rect((float) (Screen.width / 100 * 6), (float) (Screen.height / 100), 100f, 30f), "Menu"))
+        {
+            Application.LoadLevel(0);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+
+}
