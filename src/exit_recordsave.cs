@@ -14,16 +14,16 @@ public class exit_recordsave : MonoBehaviour
 	{
 		// GetKey stays true every frame the key is held, so this may save repeatedly.
 		if (Input.GetKey("escape")) {
-			// Each mode keeps its own key and stores gal plus 20, only when larger. A missing key
+			// Each mode keeps its own key and stores Points plus 20, only when larger. A missing key
 			// reads as 0.
-			if (Application.loadedLevelName == "Infinite Flush" && (PlayerPrefs.GetInt("HScore_INF") < colore_sfera.gal + 20)) {
-				PlayerPrefs.SetInt("HScore_INF", colore_sfera.gal + 20);
+			if (Application.loadedLevelName == "Infinite Flush" && (PlayerPrefs.GetInt("HScore_INF") < colore_sfera.Points + 20)) {
+				PlayerPrefs.SetInt("HScore_INF", colore_sfera.Points + 20);
 			}
-			if (Application.loadedLevelName == "Frenzy Flush" && (PlayerPrefs.GetInt("HScore_FRZ") < colore_sfera.gal + 20)) {
-				PlayerPrefs.SetInt("HScore_FRZ", colore_sfera.gal + 20);
+			if (Application.loadedLevelName == "Frenzy Flush" && (PlayerPrefs.GetInt("HScore_FRZ") < colore_sfera.Points + 20)) {
+				PlayerPrefs.SetInt("HScore_FRZ", colore_sfera.Points + 20);
 			}
-			if (Application.loadedLevelName == "Crazy Flush" && (PlayerPrefs.GetInt("HScore_CRZ") < colore_sfera.gal + 20)) {
-				PlayerPrefs.SetInt("HScore_CRZ", colore_sfera.gal + 20);
+			if (Application.loadedLevelName == "Crazy Flush" && (PlayerPrefs.GetInt("HScore_CRZ") < colore_sfera.Points + 20)) {
+				PlayerPrefs.SetInt("HScore_CRZ", colore_sfera.Points + 20);
 			}
 		}
 	}
