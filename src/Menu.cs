@@ -71,7 +71,8 @@ public class Menu : MonoBehaviour
         switch (num)
         {
             case 0:
-                // Infinite loads scene 2, Crazy loads 4, Frenzy loads 3 and Tutorial loads 1.
+                // Infinite loads scene 2, Crazy loads 4, Frenzy loads 3, Multiplayer loads 5 and Tutorial
+                // loads 1.
                 if (GUI.Button(new Rect(windowRect.width / 10f, windowRect.height / 9f * 2f, windowRect.width / 3f, windowRect.height / 7f), Infinite, GUIStyle.none))
                 {
                     Application.LoadLevel(2);
@@ -86,6 +87,7 @@ public class Menu : MonoBehaviour
                 }
                 if (GUI.Button(new Rect(windowRect.width / 10f * 6f, windowRect.height / 9f * 4f, windowRect.width / 3f, windowRect.height / 7f), Multiplayer, GUIStyle.none))
                 {
+                    Application.LoadLevel(5);
                 }
                 if (GUI.Button(new Rect(windowRect.width / 10f, windowRect.height / 9f * 6f, windowRect.width / 3f, windowRect.height / 7f), Options, GUIStyle.none))
                 {

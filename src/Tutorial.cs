@@ -53,6 +53,16 @@ public class Tutorial : MonoBehaviour
 	{
 		if (flag >= 3)
 			Application.LoadLevel(0);
+		// A single-finger tap on this object's collider counts as a click.
+		RaycastHit hit;
+		if (Input.touchCount == 1 && Input.GetTouch(0).phase == TouchPhase.Began && collider && collider.Raycast(Camera.main.ScreenPointToRay(Input.GetTouch(0).position), out hit, 100))
+			OnMouseUp();
+	}
+	
+	// Each tap or click moves the tutorial on by one page.
+	public virtual void  OnMouseUp ()
+	{
+		flag++;
 	}
 	
 	public virtual void  Main ()
