@@ -19,7 +19,7 @@ public static class Scenes
     static void Menu()
     {
         Make("Main Camera", 0f, 0f, 0f, typeof(Camera), typeof(AspectRatioCamera));
-        var menu = Art(Make("Menu", 0f, 0f, 0f).AddComponent<Menu>());
+        var menu = Art(Make("Menu GUI", 0f, 0f, 0f).AddComponent<Menu>());
         menu.GraphicsQuality = QualitySettings.names.Select(n => Texture("GraphicsQuality " + n)).ToArray();
         menu.BallButton = BallSkins.Select(n => Texture("BallButton " + n)).ToArray();
         menu.WaterButton = WaterSkins.Select(n => Texture("WaterButton " + n)).ToArray();

@@ -28,6 +28,9 @@ static class Game
         return Program.Show();
     }
 
+    /// <summary>Runs frames until game time reaches t.</summary>
+    public static string Until(float t) => Do("wait " + (t - Time.time).ToString(System.Globalization.CultureInfo.InvariantCulture));
+
     /// <summary>Loads a level from the menu through its 3D mode button, then lets the round start.</summary>
     public static void Play(string mode)
     {
@@ -44,6 +47,9 @@ static class Game
         var r = GUI.drawn.First(d => d.kind == "button" && d.label == label).rect;
         return $"{r.x + r.width / 2} {r.y + r.height / 2}";
     }
+
+    /// <summary>Clicks the button of that label, then lets one more frame draw what follows.</summary>
+    public static string Press(string label) => Do("click " + Button(label), "wait 0.02");
 
     public static IEnumerable<colore_sfera> Balls => Player.objects.Select(o => o.GetComponent<colore_sfera>()).Where(b => b != null);
 

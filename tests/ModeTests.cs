@@ -1,0 +1,88 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class ModeTests
+{
+    [Fact]
+    public void TheRoundClockStartsAtOneThirtyAndEndsTheRoundAt91Seconds()
+    {
+        Game.Play("Frenzy");
+        var clock = Game.Find("countdown").GetComponent<countdown>();
+        Assert.Contains("\"time: 1:30\"", Game.Do("wait 0.1"));
+        Assert.Contains("\"time: 0:60\"", Game.Until(clock.t + 30.5f));
+        Assert.Contains("\"time: 0:01\"", Game.Until(clock.t + 89.5f));
+        Game.Until(clock.t + 90.9f);
+        Assert.False(colore_sfera.perd2);
+        var screen = Game.Until(clock.t + 91.1f);
+        Assert.True(colore_sfera.perd2);
+        Assert.Contains("\"You lose\"", screen);
+    }
+
+    [Fact]
+    public void CrazyTintsItsWordInAnotherColourOnSomeRedraws()
+    {
+        Game.Play("Crazy");
+        var word = Game.Find("scritta_colore");
+        bool differs = false;
+        for (int i = 0; i < 6 && !differs; i++)
+        {
+            Game.Do("wait 10");
+            Assert.Equal(scritta_colore_crazy.colore, word.GetComponent<TextMesh>().text);
+            differs = word.GetComponent<TextMesh>().text != Name(word.GetComponent<Renderer>().material.color);
+        }
+        Assert.True(differs);
+    }
+
+    static string Name(Color c) => new[] { "white", "red", "yellow", "blue", "green", "magenta", "cyan" }
+        .First(n => (Color) typeof(Color).GetProperty(n).GetValue(null) == c);
+
+    [Fact]
+    public void CasualityDrawsAt8SecondsAndRearmsAt10()
+    {
+        Game.Play("Crazy");
+        var casuality = Game.Find("Casuality").GetComponent<Casuality>();
+        Game.Until(casuality.tempo + 6.9f);
+        Assert.True(casuality.flag);
+        while (casuality.flag) Game.Do("wait 0.02");
+        Assert.InRange(Time.time - casuality.tempo, 7f, 7.1f);
+        if (casuality.random == 1) Assert.Equal(ScreenOrientation.LandscapeRight, Screen.orientation);
+        else
+        {
+            Game.Do("wait 0.02");
+            Assert.All(Game.Balls, b => Assert.Equal("black", b.colore));
+        }
+        Game.Until(casuality.tempo + 8.9f);
+        Assert.False(casuality.flag);
+        Game.Until(casuality.tempo + 9.1f);
+        Assert.True(casuality.flag);
+    }
+
+    [Fact]
+    public void LiveHasNoLifeIconsAndABombZeroesTheScore()
+    {
+        Game.Play("Live");
+        Assert.DoesNotContain("life", Game.Do("wait 0.1"));
+        Game.TapBall(b => !Game.Bomb(b));
+        Assert.Equal(-20, colore_sfera.Points);
+        Game.TapBall(Game.Bomb);
+        Assert.Contains("\"score: 0\"", Game.Do("wait 0.1"));
+        Assert.False(colore_sfera.perd2);
+    }
+
+    [Fact]
+    public void PointsRaiseTheLevelAndTheLevelsShortenTheWordAndColourTimers()
+    {
+        Game.Play("Infinite");
+        var colourTimer = Game.Find("DifficultyChange").GetComponent<ColoreSferaCountDown>();
+        foreach (var (points, level, word, colour) in new[] { (140, 0, 10, 3f), (150, 1, 5, 3f), (300, 2, 5, 2f),
+            (450, 3, 3, 2f), (600, 4, 3, 1f), (750, 5, 2, 1f), (900, 6, 2, 1f), (1050, 6, 2, 1f) })
+        {
+            colore_sfera.Points = points;
+            Game.Do("wait 0.02");
+            Assert.Equal(level, DifficultyChange.difficolta);
+            Assert.Equal(word, countdown_scritta.secondi);
+            Assert.Equal(colour, colourTimer.tempoCambio);
+        }
+    }
+}
