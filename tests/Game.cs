@@ -29,7 +29,7 @@ static class Game
     }
 
     /// <summary>Runs frames until game time reaches t.</summary>
-    public static string Until(float t) => Do("wait " + (t - Time.time).ToString(System.Globalization.CultureInfo.InvariantCulture));
+    public static string Until(float t) => Do(FormattableString.Invariant($"wait {t - Time.time}"));
 
     /// <summary>Loads a level from the menu through its 3D mode button, then lets the round start.</summary>
     public static void Play(string mode)
@@ -40,12 +40,12 @@ static class Game
 
     public static GameObject Find(string name) => Player.objects.FirstOrDefault(o => o.name == name);
 
-    public static string At(GameObject o) => $"{o.transform.position.x} {Screen.height - o.transform.position.y}";
+    public static string At(GameObject o) => FormattableString.Invariant($"{o.transform.position.x} {Screen.height - o.transform.position.y}");
 
     public static string Button(string label)
     {
         var r = GUI.drawn.First(d => d.kind == "button" && d.label == label).rect;
-        return $"{r.x + r.width / 2} {r.y + r.height / 2}";
+        return FormattableString.Invariant($"{r.x + r.width / 2} {r.y + r.height / 2}");
     }
 
     /// <summary>Clicks the button of that label, then lets one more frame draw what follows.</summary>

@@ -36,6 +36,7 @@ public class MenuTests
         Assert.Equal(1, PlayerPrefs.GetInt("BallSkin"));
         Game.Press("back");
         Assert.Contains("scene 2", Game.Press("Infinite"));
+        Assert.NotEmpty(Game.Balls);
         Assert.All(Game.Balls, b => Assert.Equal("Glass", b.renderer.material.name));
         Assert.NotNull(Game.Find("Water Lava(Clone)"));
     }
