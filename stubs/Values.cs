@@ -82,8 +82,8 @@ namespace UnityEngine
         public bool IsUserName(string name) => this.name == name;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began }
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    public enum RuntimePlatform { WindowsPlayer, Android, WP8Player }
+    public enum RuntimePlatform { Android, WP8Player }
     public enum ScreenOrientation { LandscapeLeft, LandscapeRight }
 }
