@@ -38,11 +38,12 @@ public class tasto : MonoBehaviour
 
     /// <summary>
     /// Clears the loss that colore_sfera keeps, which nothing else clears, so the next round does
-    /// not start lost: perd2, and the lives lost that set it again each frame in Frenzy, Crazy and
-    /// Live Flush. Pausa calls it too before Retry and Menu.
+    /// not start lost: perd and perd2, and the lives lost that set them again each frame in Frenzy,
+    /// Crazy and Live Flush. Pausa calls it too before Retry and Menu.
     /// </summary>
     public static void tastoP()
     {
+        colore_sfera.perd = false;
         colore_sfera.perd2 = false;
         colore_sfera.lifelost = 0;
     }

@@ -17,6 +17,10 @@ public class ModeTests
         var screen = Game.Until(clock.t + 91.1f);
         Assert.True(colore_sfera.perd2);
         Assert.Contains("\"You lose\"", screen);
+        Game.Do("tap " + Game.At(Game.Find("Pausa")), "wait 0.1");
+        Game.Press("Retry");
+        Assert.DoesNotContain("You lose", Game.Do("wait 0.5"));
+        Assert.False(colore_sfera.perd2);
     }
 
     [Fact]
