@@ -61,7 +61,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => (T) GetComponent(typeof(T));
 
         /// <summary>Calls the method of that name on every component that has one.</summary>
-        public void SendMessage(string method, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        public void SendMessage(string method, SendMessageOptions options)
         {
             foreach (var c in components.ToArray()) Player.Call(c, method);
         }
