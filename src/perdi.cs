@@ -40,8 +40,9 @@ public class perdi : MonoBehaviour
 			Time.timeScale = 0;
 		}
 		
-		// Checked every frame, so time runs again whenever Pausa is not paused.
-		if (Pausa.paused == false)
+		// Checked every frame, so time runs again whenever Pausa is not paused and the round is
+		// not over.
+		if (Pausa.paused == false && finish == false)
 			Time.timeScale = 1;
 	}
 	
