@@ -22,7 +22,7 @@ public class scritta_colore_crazy : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        diff = 6;
+        diff = 7;
         num = (int) Mathf.Round((float) UnityEngine.Random.Range(0, diff));
         int num2 = num;
         switch (num2)
@@ -89,7 +89,7 @@ public class scritta_colore_crazy : MonoBehaviour
         // not just once per expiry.
         if (countdown_scritta.ellapsed <= 0)
         {
-            diff = 6;
+            diff = 7;
             num = (int) Mathf.Round((float) UnityEngine.Random.Range(0, diff));
             int num2 = num;
             switch (num2)

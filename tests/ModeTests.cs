@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -24,18 +25,22 @@ public class ModeTests
     }
 
     [Fact]
-    public void CrazyTintsItsWordInAnotherColourOnSomeRedraws()
+    public void CrazyTintsItsWordInAnotherColourOnSomeRedrawsAndCyanComesUp()
     {
         Game.Play("Crazy");
         var word = Game.Find("scritta_colore");
         bool differs = false;
-        for (int i = 0; i < 6 && !differs; i++)
+        var shown = new HashSet<string>();
+        for (int i = 0; i < 8; i++)
         {
             Game.Do("wait 10");
             Assert.Equal(scritta_colore_crazy.colore, word.GetComponent<TextMesh>().text);
-            differs = word.GetComponent<TextMesh>().text != Name(word.GetComponent<Renderer>().material.color);
+            differs |= word.GetComponent<TextMesh>().text != Name(word.GetComponent<Renderer>().material.color);
+            shown.Add(word.GetComponent<TextMesh>().text);
+            shown.Add(Name(word.GetComponent<Renderer>().material.color));
         }
         Assert.True(differs);
+        Assert.Contains("cyan", shown);
     }
 
     static string Name(Color c) => new[] { "white", "red", "yellow", "blue", "green", "magenta", "cyan" }
