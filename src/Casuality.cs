@@ -23,12 +23,12 @@ public class Casuality : MonoBehaviour
     public virtual void Update()
     {
         // Ceil makes passedtime a whole number, so each check below holds for every frame of a
-        // full second, such as elapsed times in (7, 8].
+        // full second, such as elapsed times in (7, 8]. The first Update gives 0, which is no window.
         passedtime = Mathf.Ceil(Time.time - tempo);
-        if (passedtime % 8 == 0)
+        if (passedtime > 0 && passedtime % 8 == 0)
         {
             // One value is drawn per window. With NOD at 3, Range(1, NOD) yields 1 or 2: 1 flips
-            // landscape orientation, 2 sets allblack.
+            // landscape orientation once, as random is then cleared, 2 sets allblack.
             if (flag)
             {
                 random = Mathf.Round((float) UnityEngine.Random.Range(1, NOD));
@@ -45,14 +45,15 @@ public class Casuality : MonoBehaviour
                 {
                     Screen.orientation = ScreenOrientation.LandscapeLeft;
                 }
+                random = 0;
             }
             else if (num == 2)
             {
                 allblack = true;
             }
         }
-        // flag rearms at multiples of 10, so after the draw at 8 the next draw comes at 16.
-        if (passedtime % 10 == 0)
+        // flag rearms once a window is over, so after the draw at 8 the next draw comes at 16.
+        if (passedtime % 8 != 0)
         {
             flag = true;
         }

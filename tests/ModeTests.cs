@@ -47,24 +47,35 @@ public class ModeTests
         .First(n => (Color) typeof(Color).GetProperty(n).GetValue(null) == c);
 
     [Fact]
-    public void CasualityDrawsAt8SecondsAndRearmsAt10()
+    public void CasualityDrawsOnceAt8SecondsNotAtTheStartAndFlipsOncePerWindow()
     {
-        Game.Play("Crazy");
+        Game.Start();
+        Game.Do("tap " + Game.At(Game.Find("Crazy")), "wait 0.02");
         var casuality = Game.Find("Casuality").GetComponent<Casuality>();
+        Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
+        Assert.False(Casuality.allblack);
         Game.Until(casuality.tempo + 6.9f);
         Assert.True(casuality.flag);
         while (casuality.flag) Game.Do("wait 0.02");
         Assert.InRange(Time.time - casuality.tempo, 7f, 7.1f);
-        if (casuality.random == 1) Assert.Equal(ScreenOrientation.LandscapeRight, Screen.orientation);
-        else
+        if (casuality.random == 2)
         {
             Game.Do("wait 0.02");
             Assert.All(Game.Balls, b => Assert.Equal("black", b.colore));
         }
-        Game.Until(casuality.tempo + 8.9f);
-        Assert.False(casuality.flag);
-        Game.Until(casuality.tempo + 9.1f);
-        Assert.True(casuality.flag);
+        else Assert.Equal(ScreenOrientation.LandscapeRight, Screen.orientation);
+        var flips = new Dictionary<float, int>();
+        var last = Screen.orientation;
+        while (Time.time - casuality.tempo < 48.5f)
+        {
+            Game.Do("wait 0.02");
+            if (Screen.orientation == last) continue;
+            last = Screen.orientation;
+            flips[casuality.passedtime] = flips.GetValueOrDefault(casuality.passedtime) + 1;
+        }
+        Assert.NotEmpty(flips);
+        Assert.All(flips, f => Assert.Equal(0f, f.Key % 8));
+        Assert.All(flips.Values, n => Assert.Equal(1, n));
     }
 
     [Fact]
