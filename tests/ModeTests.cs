@@ -34,10 +34,11 @@ public class ModeTests
         for (int i = 0; i < 8; i++)
         {
             Game.Do("wait 10");
-            Assert.Equal(scritta_colore_crazy.colore, word.GetComponent<TextMesh>().text);
-            differs |= word.GetComponent<TextMesh>().text != Name(word.GetComponent<Renderer>().material.color);
-            shown.Add(word.GetComponent<TextMesh>().text);
-            shown.Add(Name(word.GetComponent<Renderer>().material.color));
+            string text = word.GetComponent<TextMesh>().text, tint = Name(word.GetComponent<Renderer>().material.color);
+            Assert.Equal(scritta_colore_crazy.colore, text);
+            differs |= text != tint;
+            shown.Add(text);
+            shown.Add(tint);
         }
         Assert.True(differs);
         Assert.Contains("cyan", shown);
