@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,13 +10,13 @@ public class @record : MonoBehaviour
 		// The key must match the one exit_recordsave writes for this scene name, and an unsaved
 		// mode shows 0. In other scenes the mesh keeps its own text.
 		if (Application.loadedLevelName == "Infinite Flush") {
-			((TextMesh) this.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("record: ", PlayerPrefs.GetInt("HScore_INF"));
+			((TextMesh) this.GetComponent(typeof(TextMesh))).text = "record: " + PlayerPrefs.GetInt("HScore_INF");
 		}
 		if (Application.loadedLevelName == "Frenzy Flush") {
-			((TextMesh) this.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("record: ", PlayerPrefs.GetInt("HScore_FRZ"));
+			((TextMesh) this.GetComponent(typeof(TextMesh))).text = "record: " + PlayerPrefs.GetInt("HScore_FRZ");
 		}
 		if (Application.loadedLevelName == "Crazy Flush") {
-			((TextMesh) this.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("record: ", PlayerPrefs.GetInt("HScore_CRZ"));
+			((TextMesh) this.GetComponent(typeof(TextMesh))).text = "record: " + PlayerPrefs.GetInt("HScore_CRZ");
 		}
 	}
 
