@@ -31,7 +31,7 @@ public class Casuality : MonoBehaviour
             // landscape orientation once, as random is then cleared, 2 sets allblack.
             if (flag)
             {
-                random = Mathf.Round((float) UnityEngine.Random.Range(1, NOD));
+                random = Mathf.Round(UnityEngine.Random.Range(1, NOD));
                 flag = false;
             }
             float num = random;

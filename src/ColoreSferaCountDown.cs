@@ -38,7 +38,7 @@ public class ColoreSferaCountDown : MonoBehaviour
                 tempoCambio = 1f;
                 break;
         }
-        if ((double) tempoCambio == (double) tempoPassato)
+        if (tempoCambio == tempoPassato)
         {
             tempoAttuale = Time.time;
             Change = true;

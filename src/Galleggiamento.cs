@@ -40,10 +40,10 @@ public class Galleggiamento : MonoBehaviour
         {
             return;
         }
-        Ray ray = Camera.main.ScreenPointToRay((Vector3) Input.GetTouch(0).position);
+        Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
         RaycastHit hit = default(RaycastHit);
         // The Touched check ignores taps while the touched animation is still playing.
-        if ((bool) collider && collider.Raycast(ray, out hit, 100f) && !Anim.GetBool("Touched"))
+        if (collider && collider.Raycast(ray, out hit, 100f) && !Anim.GetBool("Touched"))
         {
             OnMouseUp();
         }

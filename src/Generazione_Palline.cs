@@ -12,9 +12,9 @@ public class Generazione_Palline : MonoBehaviour
     {
         // The saved BallSkin index picks the prefab. It is 0 when never saved and must stay below
         // Oggetto's length.
-        Transform transform = (Transform) UnityEngine.Object.Instantiate(Oggetto[PlayerPrefs.GetInt("BallSkin")], ((Component) this).transform.position, Quaternion.identity);
+        Transform pallina = (Transform) UnityEngine.Object.Instantiate(Oggetto[PlayerPrefs.GetInt("BallSkin")], transform.position, Quaternion.identity);
         // The static i is shared by every spawner, giving each instance a distinct numeric name.
-        transform.name = String.Empty + i++;
+        pallina.name = String.Empty + i++;
     }
 
     public virtual void Update()

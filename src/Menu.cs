@@ -40,7 +40,7 @@ public class Menu : MonoBehaviour
         id = 0;
         // Sized once from the screen, and every button is a fraction of it. On 1920x1080 the mode
         // buttons are 640x154, with columns at x 192 and 1152 and rows at y 240, 480 and 720.
-        windowRect = new Rect(0f, 0f, (float) Screen.width, (float) Screen.height);
+        windowRect = new Rect(0f, 0f, Screen.width, Screen.height);
     }
 
     public virtual void Update()
@@ -53,7 +53,7 @@ public class Menu : MonoBehaviour
         {
             return;
         }
-        Ray ray = Camera.main.ScreenPointToRay((Vector3) Input.GetTouch(0).position);
+        Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
         RaycastHit hitInfo = default(RaycastHit);
         if (collider && collider.Raycast(ray, out hitInfo, 100f))
         {

@@ -22,9 +22,9 @@ public class Pausa : MonoBehaviour
     {
         if (Application.loadedLevelName == "Live Flush")
         {
-            ((Component) transform).renderer.enabled = false;
+            transform.renderer.enabled = false;
         }
-        windowsRect = new Rect(0f, (float) (Screen.height / 5), (float) Screen.width, (float) Screen.height / 1.5f);
+        windowsRect = new Rect(0f, Screen.height / 5, Screen.width, Screen.height / 1.5f);
     }
 
     public virtual void OnMouseUp()
@@ -52,7 +52,7 @@ public class Pausa : MonoBehaviour
         {
             if (Input.GetTouch(0).phase == TouchPhase.Began)
             {
-                Ray ray = Camera.main.ScreenPointToRay((Vector3) Input.GetTouch(0).position);
+                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
                 RaycastHit hitInfo = default(RaycastHit);
                 if (collider && collider.Raycast(ray, out hitInfo, 100f))
                 {
@@ -87,11 +87,11 @@ public class Pausa : MonoBehaviour
         {
             // Positions come from integer-divided screen sizes. On 1280x720, Resume sits at x 256,
             // Menu at 576 and Retry at 896, each 320x240 at y 180.
-            if (GUI.Button(new Rect((float) (Screen.width / 100 * 20), (float) (Screen.height / 4), (float) (Screen.width / 4), (float) (Screen.height / 3)), Resume, GUIStyle.none))
+            if (GUI.Button(new Rect(Screen.width / 100 * 20, Screen.height / 4, Screen.width / 4, Screen.height / 3), Resume, GUIStyle.none))
             {
                 paused = false;
             }
-            if (GUI.Button(new Rect((float) (Screen.width / 2 + Screen.width / 100 * 20), (float) (Screen.height / 4), (float) (Screen.width / 4), (float) (Screen.height / 3)), Retry, GUIStyle.none))
+            if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 100 * 20, Screen.height / 4, Screen.width / 4, Screen.height / 3), Retry, GUIStyle.none))
             {
                 tasto.tastoP();
                 // paused is cleared before loading so the next scene does not start with time
@@ -99,7 +99,7 @@ public class Pausa : MonoBehaviour
                 paused = false;
                 Application.LoadLevel(Application.loadedLevel);
             }
-            if (GUI.Button(new Rect((float) (Screen.width / 4 + Screen.width / 100 * 20), (float) (Screen.height / 4), (float) (Screen.width / 4), (float) (Screen.height / 3)), Menu, GUIStyle.none))
+            if (GUI.Button(new Rect(Screen.width / 4 + Screen.width / 100 * 20, Screen.height / 4, Screen.width / 4, Screen.height / 3), Menu, GUIStyle.none))
             {
                 tasto.tastoP();
                 paused = false;

@@ -35,7 +35,7 @@ public class Sphere_Force : MonoBehaviour
         // it backward along forward.
         if (Air)
         {
-            ((Component) Sfera).rigidbody.AddForce(transform.forward * Speed);
+            Sfera.rigidbody.AddForce(transform.forward * Speed);
         }
     }
 

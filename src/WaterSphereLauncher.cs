@@ -35,7 +35,7 @@ public class WaterSphereLauncher : MonoBehaviour
         // direction.
         if (Air)
         {
-            ((Component) Sfera).rigidbody.AddForce(transform.forward * Speed);
+            Sfera.rigidbody.AddForce(transform.forward * Speed);
         }
     }
 

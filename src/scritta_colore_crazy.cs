@@ -23,7 +23,7 @@ public class scritta_colore_crazy : MonoBehaviour
     public virtual void Start()
     {
         diff = 7;
-        num = (int) Mathf.Round((float) UnityEngine.Random.Range(0, diff));
+        num = (int) Mathf.Round(UnityEngine.Random.Range(0, diff));
         int num2 = num;
         switch (num2)
         {
@@ -82,7 +82,7 @@ public class scritta_colore_crazy : MonoBehaviour
         bool flag = true;
         if (colore_sfera.perd2 == flag || colore_sfera.vitt == flag)
         {
-            ((Component) transform).renderer.enabled = false;
+            transform.renderer.enabled = false;
             Time.timeScale = 0f;
         }
         // A new word is drawn on every frame where countdown_scritta.ellapsed is at or below zero,
@@ -90,7 +90,7 @@ public class scritta_colore_crazy : MonoBehaviour
         if (countdown_scritta.ellapsed <= 0)
         {
             diff = 7;
-            num = (int) Mathf.Round((float) UnityEngine.Random.Range(0, diff));
+            num = (int) Mathf.Round(UnityEngine.Random.Range(0, diff));
             int num2 = num;
             switch (num2)
             {
@@ -132,7 +132,7 @@ public class scritta_colore_crazy : MonoBehaviour
             }
             // The tint comes from a second, independent draw, so word and colour can now differ,
             // such as the word "red" tinted blue.
-            num = (int) Mathf.Round((float) UnityEngine.Random.Range(0, diff));
+            num = (int) Mathf.Round(UnityEngine.Random.Range(0, diff));
             int num3 = num;
             switch (num3)
             {
