@@ -34,8 +34,7 @@ public class Casuality : MonoBehaviour
                 random = Mathf.Round(UnityEngine.Random.Range(1, NOD));
                 flag = false;
             }
-            float num = random;
-            if (num == 1)
+            if (random == 1)
             {
                 if (Screen.orientation == ScreenOrientation.LandscapeLeft)
                 {
@@ -47,7 +46,7 @@ public class Casuality : MonoBehaviour
                 }
                 random = 0;
             }
-            else if (num == 2)
+            else if (random == 2)
             {
                 allblack = true;
             }

@@ -23,10 +23,9 @@ public class ColoreSferaCountDown : MonoBehaviour
     public virtual void Update()
     {
         tempoPassato = Mathf.Floor(Time.time - tempoAttuale);
-        int num = DifficultyChange.difficolta;
         // Only levels 0, 2 and 4 set an interval. Odd levels keep the last one, so level 1 keeps 3
         // s.
-        switch (num)
+        switch (DifficultyChange.difficolta)
         {
             case 0:
                 tempoCambio = 3f;

@@ -24,9 +24,8 @@ public class DifficultyChange : MonoBehaviour
             limit += 150;
             Debug.Log("Difficolta Aumentata a : " + difficolta);
         }
-        int num = difficolta;
         // Only odd levels change countdown_scritta.secondi.
-        switch (num)
+        switch (difficolta)
         {
             case 1:
                 countdown_scritta.secondi = 5;

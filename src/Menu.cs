@@ -67,8 +67,7 @@ public class Menu : MonoBehaviour
 
     public virtual void windowFunc()
     {
-        int num = id;
-        switch (num)
+        switch (id)
         {
             case 0:
                 // Infinite loads scene 2, Crazy loads 4, Frenzy loads 3, Multiplayer loads 5 and Tutorial

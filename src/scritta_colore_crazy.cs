@@ -24,8 +24,7 @@ public class scritta_colore_crazy : MonoBehaviour
     {
         diff = 7;
         num = (int) Mathf.Round(UnityEngine.Random.Range(0, diff));
-        int num2 = num;
-        switch (num2)
+        switch (num)
         {
             case 0:
                 target = Color.white;
@@ -79,8 +78,7 @@ public class scritta_colore_crazy : MonoBehaviour
     {
         // Once colore_sfera reports perd2 or vitt, this hides the word and freezes the game by
         // zeroing the time scale. It repeats every frame while either flag holds.
-        bool flag = true;
-        if (colore_sfera.perd2 == flag || colore_sfera.vitt == flag)
+        if (colore_sfera.perd2 == true || colore_sfera.vitt == true)
         {
             transform.renderer.enabled = false;
             Time.timeScale = 0f;
@@ -91,8 +89,7 @@ public class scritta_colore_crazy : MonoBehaviour
         {
             diff = 7;
             num = (int) Mathf.Round(UnityEngine.Random.Range(0, diff));
-            int num2 = num;
-            switch (num2)
+            switch (num)
             {
                 case 0:
                     target = Color.white;
@@ -133,8 +130,7 @@ public class scritta_colore_crazy : MonoBehaviour
             // The tint comes from a second, independent draw, so word and colour can now differ,
             // such as the word "red" tinted blue.
             num = (int) Mathf.Round(UnityEngine.Random.Range(0, diff));
-            int num3 = num;
-            switch (num3)
+            switch (num)
             {
                 case 0:
                     colore_col = Color.white;
