@@ -5,10 +5,9 @@ using UnityEngine;
 public class Gui_multi : MonoBehaviour
 {
     /// <summary>
-    /// flag is boxed, and object.Equals compares the boxed int with 0. The two mode buttons show
-    /// only while it is 0.
+    /// The two mode buttons show only while flag is 0.
     /// </summary>
-    public object flag;
+    public int flag;
     public Rect windowsRect;
     public virtual void Start()
     {
@@ -23,7 +22,7 @@ public class Gui_multi : MonoBehaviour
 
     public virtual void windowFunc(int id)
     {
-        if (object.Equals(flag, 0))
+        if (flag == 0)
         {
             // Integer division truncates before scaling. With a width of 1366, 1366 / 100 * 20
             // gives 260, not 273.2.
