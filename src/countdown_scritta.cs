@@ -10,10 +10,6 @@ public class countdown_scritta : MonoBehaviour
 	public static int secondi = 10;
 	public int minuti;
 	
-	public countdown_scritta()
-	{
-	}
-	
 	// Use this for initialization
 	public virtual void  Start ()
 	{

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class score : MonoBehaviour
 {
-	public score()
-	{
-	}
-	
 	// Update is called once per frame
 	public virtual void  Update ()
 	{
