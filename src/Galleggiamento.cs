@@ -41,7 +41,7 @@ public class Galleggiamento : MonoBehaviour
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-        RaycastHit hit = default(RaycastHit);
+        RaycastHit hit;
         // The Touched check ignores taps while the touched animation is still playing.
         if (collider && collider.Raycast(ray, out hit, 100f) && !Anim.GetBool("Touched"))
         {

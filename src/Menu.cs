@@ -54,7 +54,7 @@ public class Menu : MonoBehaviour
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-        RaycastHit hitInfo = default(RaycastHit);
+        RaycastHit hitInfo;
         if (collider && collider.Raycast(ray, out hitInfo, 100f))
         {
         }

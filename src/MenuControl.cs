@@ -25,7 +25,7 @@ public class MenuControl : MonoBehaviour
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-        RaycastHit hitInfo = default(RaycastHit);
+        RaycastHit hitInfo;
         // A single-finger tap that hits this collider is handled the same as a click.
         if (collider && collider.Raycast(ray, out hitInfo, 100f))
         {

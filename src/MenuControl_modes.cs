@@ -20,7 +20,7 @@ public class MenuControl_modes : MonoBehaviour
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-        RaycastHit hitInfo = default(RaycastHit);
+        RaycastHit hitInfo;
         // A single-finger tap on this collider acts as a click.
         if (collider && collider.Raycast(ray, out hitInfo, 100f))
         {

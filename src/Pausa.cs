@@ -53,7 +53,7 @@ public class Pausa : MonoBehaviour
             if (Input.GetTouch(0).phase == TouchPhase.Began)
             {
                 Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-                RaycastHit hitInfo = default(RaycastHit);
+                RaycastHit hitInfo;
                 if (collider && collider.Raycast(ray, out hitInfo, 100f))
                 {
                     OnMouseUp();

@@ -22,7 +22,7 @@ public class tasto : MonoBehaviour
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-        RaycastHit hitInfo = default(RaycastHit);
+        RaycastHit hitInfo;
         // A single-finger tap that hits this collider is handled the same as a click.
         if (collider && collider.Raycast(ray, out hitInfo, 100f))
         {
