@@ -6,7 +6,6 @@ public class Casuality : MonoBehaviour
 {
     public float passedtime;
     public int NOD;
-    [NonSerialized]
     public static bool allblack;
     public float tempo;
     public float random;

@@ -8,7 +8,6 @@ using UnityEngine;
 [Serializable]
 public class ColoreSferaCountDown : MonoBehaviour
 {
-    [NonSerialized]
     public static bool Change;
     public float tempoAttuale;
     public float tempoPassato;

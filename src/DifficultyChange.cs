@@ -4,7 +4,6 @@ using UnityEngine;
 [Serializable]
 public class DifficultyChange : MonoBehaviour
 {
-    [NonSerialized]
     public static int difficolta;
     public int limit;
 

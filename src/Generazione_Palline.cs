@@ -5,7 +5,6 @@ using UnityEngine;
 public class Generazione_Palline : MonoBehaviour
 {
     public Transform[] Oggetto;
-    [NonSerialized]
     public static int i;
 
     public virtual void Start()

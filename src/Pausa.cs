@@ -6,7 +6,6 @@ public class Pausa : MonoBehaviour
 {
     public GUISkin mySkin;
     public Rect windowsRect;
-    [NonSerialized]
     public static bool paused;
     public bool waited;
     public Texture2D Retry;

@@ -8,9 +8,7 @@ using UnityEngine;
 [Serializable]
 public class scritta_colore_crazy : MonoBehaviour
 {
-    [NonSerialized]
     public static string colore;
-    [NonSerialized]
     public static Color colore_col;
     public int diff;
     public Color target;

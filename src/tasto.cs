@@ -8,7 +8,6 @@ using UnityEngine;
 [Serializable]
 public class tasto : MonoBehaviour
 {
-    [NonSerialized]
     public static bool press;
 
     public virtual void Update()
